@@ -5,6 +5,8 @@ namespace Display
 {
 	public sealed partial class tLBuffer : global::System.Collections.IEnumerable, global::System.Collections.Generic.IEnumerable<int>
 	{
+		public int[] NullBasedArray;
+
 		private void fg()
 		{
 		}
@@ -116,6 +118,8 @@ namespace Display
 	[ModuleMarker]
 	public partial class Display
 	{
+		public static tLBuffer LB;
+
         public static void Startup()
 		{
 		}
@@ -165,6 +169,11 @@ namespace Display_implementation______
 		public static IntPtr ptr;
         public static void Prepare()
 		{
+			// Pins the screen buffer so that the bitmap reads its pixels in place: every write
+			// into LB is in the bitmap.
+			ptr = System.Runtime.InteropServices.GCHandle.Alloc(Display.Display.LB.NullBasedArray, System.Runtime.InteropServices.GCHandleType.Pinned).AddrOfPinnedObject();
+			Bitmap = new System.Drawing.Bitmap(900, 600, 900 * 4, System.Drawing.Imaging.PixelFormat.Format32bppRgb, ptr);
+			Graphics = GraphABC.GraphABC.Graphics;
 		}
 		static Display_implementation______()
 		{
@@ -408,6 +417,12 @@ namespace Test
 
 		public Test()
 		{
+		}
+
+		public static void Main()
+		{
+			EnsureInitialized();
+			DrawDemo();
 		}
 
     }
