@@ -223,16 +223,15 @@ namespace GraphicsLib
 			int i;
 			if (y1 <= y2)
 			{
-				// The end bound is y2 - 1, so the pixel at y2 itself is not written. In the demo
-				// that corner is already set by the next HLine.
-				for (i = 900 * y1 + x; i <= 900 * (y2 - 1) + x; i += 900)
+				// Both ends are inclusive, as in HLine.
+				for (i = 900 * y1 + x; i <= 900 * y2 + x; i += 900)
 				{
 					Display.Display.LB[i] = BGL_implementation______.BGL_implementation______.CurrentColor;
 				}
 			}
 			else
 			{
-				for (i = 900 * y2 + x; i <= 900 * (y1 - 1) + x; i += 900)
+				for (i = 900 * y2 + x; i <= 900 * y1 + x; i += 900)
 				{
 					Display.Display.LB[i] = BGL_implementation______.BGL_implementation______.CurrentColor;
 				}

@@ -27,6 +27,22 @@ namespace ConsoleApp2.Tests
 		}
 
 		[Fact]
+		public void LinesHoldBothEndsOnClearedScreen()
+		{
+			GraphicsLib.Canvas.SetBkColor(0x00FF00);
+			GraphicsLib.Canvas.ClearDevice();
+			Assert.Equal(0x00FF00, GraphicsLib.Canvas.GetPixel(0, 0));
+			Assert.Equal(0x00FF00, GraphicsLib.Canvas.GetPixel(899, 599));
+			GraphicsLib.Canvas.SetColor(GraphicsLib.Canvas.Red);
+			GraphicsLib.Canvas.HLine(30, 10, 20);
+			GraphicsLib.Canvas.VLine(40, 30, 20);
+			Assert.Equal(new[] { 0x00FF00, GraphicsLib.Canvas.Red, GraphicsLib.Canvas.Red, 0x00FF00 },
+				new[] { GraphicsLib.Canvas.GetPixel(19, 10), GraphicsLib.Canvas.GetPixel(20, 10), GraphicsLib.Canvas.GetPixel(30, 10), GraphicsLib.Canvas.GetPixel(31, 10) });
+			Assert.Equal(new[] { 0x00FF00, GraphicsLib.Canvas.Red, GraphicsLib.Canvas.Red, 0x00FF00 },
+				new[] { GraphicsLib.Canvas.GetPixel(40, 19), GraphicsLib.Canvas.GetPixel(40, 20), GraphicsLib.Canvas.GetPixel(40, 30), GraphicsLib.Canvas.GetPixel(40, 31) });
+		}
+
+		[Fact]
 		public void CloneIsIndependentSnapshot()
 		{
 			StartFromWhiteScreen();
