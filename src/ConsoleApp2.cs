@@ -254,9 +254,9 @@ namespace GraphicsLib
 				++k;
 			}
 			--k;
-			// When x sits on a one-pixel gap between borders, j equals k and that pixel is left
-			// unfilled.
-			if (j < k)
+			// When x sits on a one-pixel gap between borders, j equals k and HLine fills that one
+			// pixel.
+			if (j <= k)
 			{
 				HLine(j, y, k);
 			}

@@ -43,6 +43,27 @@ namespace ConsoleApp2.Tests
 		}
 
 		[Fact]
+		public void FloodFillFillsOnePixelCorridor()
+		{
+			StartFromWhiteScreen();
+			GraphicsLib.Canvas.SetColor(GraphicsLib.Canvas.Red);
+			GraphicsLib.Canvas.VLine(600, 300, 320);
+			GraphicsLib.Canvas.VLine(602, 300, 320);
+			GraphicsLib.Canvas.HLine(600, 300, 602);
+			GraphicsLib.Canvas.HLine(600, 320, 602);
+			GraphicsLib.Canvas.SetColor(GraphicsLib.Canvas.Blue);
+			GraphicsLib.Canvas.FloodFill(601, 310, GraphicsLib.Canvas.Red);
+			for (int y = 301; y <= 319; y++)
+			{
+				Assert.Equal(GraphicsLib.Canvas.Blue, GraphicsLib.Canvas.GetPixel(601, y));
+			}
+			Assert.Equal(0xFFFFFF, GraphicsLib.Canvas.GetPixel(603, 310));
+			Display.tLBuffer before = Display.Display.LB.Clone();
+			GraphicsLib.Canvas.FloodFill(600, 310, GraphicsLib.Canvas.Red);
+			Assert.True(before == Display.Display.LB);
+		}
+
+		[Fact]
 		public void CloneIsIndependentSnapshot()
 		{
 			StartFromWhiteScreen();
