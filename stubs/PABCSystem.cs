@@ -4,7 +4,7 @@ namespace PABCSystem
 {
 	public static class PABCSystem
 	{
-		public static bool IsConsoleApplication = true;
+		public static bool IsConsoleApplication;
 		public static System.Collections.Generic.Dictionary<string, string> __CONFIG__ = new System.Collections.Generic.Dictionary<string, string>();
 	}
 }
