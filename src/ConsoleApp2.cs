@@ -378,17 +378,17 @@ namespace Test
 		public static bool initialized;
 		public static void DrawDemo()
 		{
-			// 16711680 is Canvas.Red and 255 is Canvas.Blue. The six lines form a closed L-shaped
-			// outline, and the seed point (190, 190) lies inside it.
-			GraphicsLib.Canvas.SetColor(16711680);
+			// The six lines form a closed L-shaped outline, and the seed point (190, 190) lies
+			// inside it.
+			GraphicsLib.Canvas.SetColor(GraphicsLib.Canvas.Red);
 			GraphicsLib.Canvas.HLine(50, 100, 200);
 			GraphicsLib.Canvas.VLine(200, 100, 200);
 			GraphicsLib.Canvas.HLine(200, 200, 100);
 			GraphicsLib.Canvas.VLine(100, 200, 150);
 			GraphicsLib.Canvas.HLine(100, 150, 50);
 			GraphicsLib.Canvas.VLine(50, 150, 100);
-			GraphicsLib.Canvas.SetColor(255);
-			GraphicsLib.Canvas.FloodFill(190, 190, 16711680);
+			GraphicsLib.Canvas.SetColor(GraphicsLib.Canvas.Blue);
+			GraphicsLib.Canvas.FloodFill(190, 190, GraphicsLib.Canvas.Red);
 			GraphicsLib.Canvas.Draw();
 		}
 
