@@ -28,15 +28,15 @@ namespace Display
 		}
 
 		[IndexerName("index")]
-        internal int this[int param]
+        internal int this[int index]
         {
 			get
 			{
-				return NullBasedArray[param - 0];
+				return NullBasedArray[index];
 			}
 			set
 			{
-				NullBasedArray[param - 0] = value;
+				NullBasedArray[index] = value;
 			}
 		}
 
