@@ -137,9 +137,7 @@ namespace Display
 
 		public static void Draw()
 		{
-			System.Drawing.Graphics g = Display_implementation______.Display_implementation______.Graphics;
-			System.Drawing.Image image = Display_implementation______.Display_implementation______.Bitmap;
-			g.DrawImage(image, 0, 0);
+			Display_implementation______.Display_implementation______.Graphics.DrawImage(Display_implementation______.Display_implementation______.Bitmap, 0, 0);
 		}
 
 		static Display()
@@ -298,8 +296,7 @@ namespace GraphicsLib
 
 		public static int GetPixel(int x, int y)
 		{
-			int result = Display.Display.LB[900 * y + x];
-			return result;
+			return Display.Display.LB[900 * y + x];
 		}
 
 		public static void Draw()
