@@ -241,13 +241,13 @@ namespace GraphicsLib
 			int j = x;
 			// Both scans assume a border pixel lies on this row on each side of x. Without one,
 			// the index leaves the buffer and the array access throws.
-			while (!(GetPixel(j, y) == bord))
+			while (GetPixel(j, y) != bord)
 			{
 				--j;
 			}
 			++j;
 			int k = x;
-			while (!(GetPixel(k, y) == bord))
+			while (GetPixel(k, y) != bord)
 			{
 				++k;
 			}
@@ -271,7 +271,7 @@ namespace GraphicsLib
                     // stops at the first one that is neither, or when x drops below j. Pixels that
                     // already hold the fill colour are skipped, which is what keeps the recursion
                     // from revisiting filled spans.
-                    while ((x < j ? 0 : ((GetPixel(x, num) == bord || GetPixel(x, num) == BGL_implementation______.BGL_implementation______.CurrentColor) ? 1 : 0)) != 0)
+                    while (x >= j && (GetPixel(x, num) == bord || GetPixel(x, num) == BGL_implementation______.BGL_implementation______.CurrentColor))
                     {
                         --x;
                     }
