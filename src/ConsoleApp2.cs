@@ -262,7 +262,7 @@ namespace GraphicsLib
 			// window blit per span.
 			Draw();
 			int num = y - 1;
-            while (true)
+            do
             {
                 x = k;
                 while (x >= j)
@@ -286,12 +286,8 @@ namespace GraphicsLib
                 // num starts at y - 1 and steps by 2, so the loop visits exactly the row above and
                 // then the row below the filled span.
                 num += 2;
-                if (num <= y + 1)
-                {
-                    continue;
-                }
-                break;
             }
+            while (num <= y + 1);
 		}
 
 		public static int GetPixel(int x, int y)
