@@ -261,7 +261,7 @@ namespace GraphicsLib
 			// Repainting after every span makes the fill visible step by step, at the cost of one
 			// window blit per span.
 			Draw();
-			int num = y - 1;
+			int row = y - 1;
             do
             {
                 x = k;
@@ -271,7 +271,7 @@ namespace GraphicsLib
                     // stops at the first one that is neither, or when x drops below j. Pixels that
                     // already hold the fill colour are skipped, which is what keeps the recursion
                     // from revisiting filled spans.
-                    while (x >= j && (GetPixel(x, num) == bord || GetPixel(x, num) == BGL_implementation______.BGL_implementation______.CurrentColor))
+                    while (x >= j && (GetPixel(x, row) == bord || GetPixel(x, row) == BGL_implementation______.BGL_implementation______.CurrentColor))
                     {
                         --x;
                     }
@@ -279,15 +279,15 @@ namespace GraphicsLib
                     {
                         // The recursion is depth-first with one call per unfilled run, so a large
                         // region can nest deeply on the call stack.
-                        FloodFill(x, num, bord);
+                        FloodFill(x, row, bord);
                     }
                     --x;
                 }
-                // num starts at y - 1 and steps by 2, so the loop visits exactly the row above and
+                // row starts at y - 1 and steps by 2, so the loop visits exactly the row above and
                 // then the row below the filled span.
-                num += 2;
+                row += 2;
             }
-            while (num <= y + 1);
+            while (row <= y + 1);
 		}
 
 		public static int GetPixel(int x, int y)
